@@ -34,8 +34,7 @@ public class CameraHandler : Il2CppSystem.Object
             IntPtr valuePtr = *(IntPtr*)fieldPtr;
             // A zero native reference maps to null; otherwise a fresh wrapper is built on each
             // read, so two reads can give distinct managed objects for one camera.
-            UnityEngine.Camera camera = valuePtr == IntPtr.Zero ? null : new UnityEngine.Camera(valuePtr);
-            return camera;
+            return valuePtr == IntPtr.Zero ? null : new UnityEngine.Camera(valuePtr);
         }
         set
         {
@@ -114,13 +113,12 @@ public class CameraHandler : Il2CppSystem.Object
         // Throws early if this wrapper has no native object, before any invoke is attempted.
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exceptionPtr = IntPtr.Zero;
-        void* arguments = null;
         // No arguments are passed, so the argument array is null.
-        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetLastTargetPosition_Public_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exceptionPtr);
+        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetLastTargetPosition_Public_Vector3_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
         // A native exception is rethrown as a managed one before the result is touched.
         Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
         // The returned value is boxed natively; it is unboxed and copied out as a Vector3.
-        return *(UnityEngine.Vector3*)(void*)IL2CPP.il2cpp_object_unbox(resultPtr);
+        return *(UnityEngine.Vector3*)IL2CPP.il2cpp_object_unbox(resultPtr);
     }
 
     /// <summary>

@@ -23,10 +23,9 @@ public class ICameraEasingProhibit : Il2CppInterop.Runtime.InteropTypes.Il2CppOb
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exceptionPtr = IntPtr.Zero;
-        void* arguments = null;
         // Dispatch goes through the object's virtual method table, so the implementing class's
         // FinishEasing runs rather than the interface slot.
-        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_FinishEasing_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exceptionPtr);
+        IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_FinishEasing_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
         // Native failures surface here as managed exceptions.
         Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
     }

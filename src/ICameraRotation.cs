@@ -22,13 +22,12 @@ public class ICameraRotation : Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBa
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exceptionPtr = IntPtr.Zero;
-        void* arguments = null;
         // Resolved per call against the object's actual class, so any implementer's override is
         // invoked.
-        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetRotation_Public_Abstract_Virtual_New_Quaternion_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exceptionPtr);
+        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetRotation_Public_Abstract_Virtual_New_Quaternion_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
         Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
         // The boxed native Quaternion is unboxed and copied into a managed value.
-        return *(UnityEngine.Quaternion*)(void*)IL2CPP.il2cpp_object_unbox(resultPtr);
+        return *(UnityEngine.Quaternion*)IL2CPP.il2cpp_object_unbox(resultPtr);
     }
 
     public ICameraRotation(IntPtr pointer) : base(pointer)

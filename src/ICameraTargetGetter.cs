@@ -22,13 +22,12 @@ public class ICameraTargetGetter : Il2CppInterop.Runtime.InteropTypes.Il2CppObje
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exceptionPtr = IntPtr.Zero;
-        void* arguments = null;
         // Virtual dispatch picks the implementing class's GetTarget for this object.
-        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetTarget_Public_Abstract_Virtual_New_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exceptionPtr);
+        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetTarget_Public_Abstract_Virtual_New_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
         // Rethrows a native exception before the boxed result is read.
         Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
         // The returned Vector3 is unboxed and copied, so later native changes do not affect it.
-        return *(UnityEngine.Vector3*)(void*)IL2CPP.il2cpp_object_unbox(resultPtr);
+        return *(UnityEngine.Vector3*)IL2CPP.il2cpp_object_unbox(resultPtr);
     }
 
     public ICameraTargetGetter(IntPtr pointer) : base(pointer)

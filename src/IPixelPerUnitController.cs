@@ -28,13 +28,12 @@ public class IPixelPerUnitController : Il2CppInterop.Runtime.InteropTypes.Il2Cpp
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exceptionPtr = IntPtr.Zero;
-        void* arguments = null;
         // Dispatches virtually, so the implementing class supplies the value.
-        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetPixelPerUnit_Public_Abstract_Virtual_New_Single_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exceptionPtr);
+        IntPtr resultPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_GetPixelPerUnit_Public_Abstract_Virtual_New_Single_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exceptionPtr);
         // Native exceptions are rethrown before the boxed float is unboxed.
         Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
         // The result is a boxed float copied out by value.
-        return *(float*)(void*)IL2CPP.il2cpp_object_unbox(resultPtr);
+        return *(float*)IL2CPP.il2cpp_object_unbox(resultPtr);
     }
 
     public IPixelPerUnitController(IntPtr pointer) : base(pointer)

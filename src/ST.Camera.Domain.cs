@@ -48,7 +48,7 @@ namespace ST.Cameras.Domain {
             var __args = stackalloc IntPtr[1];
             // A null transform is passed on to the native constructor as IntPtr.Zero.
             __args[0] = IL2CPP.Il2CppObjectBaseToPtr(transform);
-            var __result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Transform_0, this.Pointer, (void**)__args,
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Transform_0, this.Pointer, (void**)__args,
                 ref il2cppException);
             if (il2cppException != System.IntPtr.Zero)
                 throw new Il2CppException(il2cppException);
@@ -69,7 +69,7 @@ namespace ST.Cameras.Domain {
         public MovingTransformPosition(IntPtr pointer) : base(pointer) { }
         public unsafe Transform transform {
             get {
-                var fieldAddress = (System.IntPtr)((byte*)this.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transform));
+                var fieldAddress = this.Pointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transform);
                 var fieldValue = *(System.IntPtr*)fieldAddress;
                 // A zero field yields null rather than a wrapper around a null pointer.
                 return fieldValue == System.IntPtr.Zero ? null : new Transform(fieldValue);
@@ -78,7 +78,7 @@ namespace ST.Cameras.Domain {
                 var thisPointer = this.Pointer;
                 // The write goes through the GC write barrier so the native collector sees the new
                 // reference; a plain pointer store would skip it.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(thisPointer, (System.IntPtr)((byte*)thisPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transform)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(thisPointer, thisPointer + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_transform), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }
