@@ -1,6 +1,4 @@
 using System;
-using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 namespace ST.Cameras.Domain;
 
 /// <summary>

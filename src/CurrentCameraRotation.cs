@@ -1,6 +1,5 @@
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using ST.Cameras.Domain;
 
 namespace ST.Cameras.Domain;
 
