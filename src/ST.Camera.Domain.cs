@@ -14,9 +14,7 @@ namespace ST.Cameras.Domain {
         SOUTH = 4,
         WEST = 8,
     }
-}
 
-namespace ST.Cameras.Domain {
     public unsafe class MovingTransformPosition : Il2CppSystem.Object {
         private static readonly System.IntPtr NativeFieldInfoPtr_transform;
 
