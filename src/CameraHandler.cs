@@ -87,8 +87,7 @@ public class CameraHandler : Il2CppSystem.Object
     }
 
     /// <summary>
-    /// Resolves the native class and its field and method handles once; members used before this
-    /// succeeds would work with zero handles.
+    /// Resolves the native class and its field and method handles once, before any member is used.
     /// </summary>
     static CameraHandler()
     {
